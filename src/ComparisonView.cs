@@ -1,0 +1,240 @@
+public sealed class ComparisonView : System.Windows.Forms.UserControl, IComparisonView
+{
+    /// <summary>
+    /// The button Tag strings in InitializeComponent ("2", "1", "0") do not all match these values;
+    /// "0" matches none of them.
+    /// </summary>
+    public enum ComparisonResult : int
+    {
+        LESS_THAN = 1,
+        GREATER_THAN = 2,
+        DONT_KNOW = 3
+    }
+    private System.EventHandler PressEnter;
+    private System.ComponentModel.IContainer components;
+    private System.Windows.Forms.Label leftNumberLabel;
+    private ChoiceButton greaterThanButton;
+    private System.Windows.Forms.Label greaterThanLessThanLabel;
+    private System.Windows.Forms.Label rightNumberLabel;
+    private System.Windows.Forms.Label equalsLabel;
+    private System.Windows.Forms.Label equalsLableLabel;
+    private ChoiceButton equalsButton;
+    private ChoiceButton lessThanButton;
+    private ComparisonView.ComparisonResult selectedButton;
+    [System.Runtime.CompilerServices.SpecialName]
+    public void AddChangedHandler(System.EventHandler value)
+    {
+        // Lock-free add: combine onto the current list and retry if another thread swapped
+        // PressEnter in between, so no concurrent subscription is lost.
+        System.EventHandler handler2 = this.PressEnter;
+        System.EventHandler handler3;
+        do
+        {
+            handler3 = handler2;
+            System.EventHandler handler4 = (System.EventHandler)((System.Delegate)System.Delegate.Combine(handler3, value));
+            handler2 = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.PressEnter, handler4, handler3);
+        }
+        while (handler2 != handler3);
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    public void RemoveChangedHandler(System.EventHandler value)
+    {
+        // Same compare-and-swap loop as AddChangedHandler; removing a handler that was never added
+        // leaves the list as it was.
+        System.EventHandler handler2 = this.PressEnter;
+        System.EventHandler handler3;
+        do
+        {
+            handler3 = handler2;
+            System.EventHandler handler4 = (System.EventHandler)((System.Delegate)System.Delegate.Remove(handler3, value));
+            handler2 = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.PressEnter, handler4, handler3);
+        }
+        while (handler2 != handler3);
+    }
+    internal ComparisonView.ComparisonResult GetResult()
+    {
+        return this.selectedButton;
+    }
+    private void SetResult(ComparisonView.ComparisonResult value)
+    {
+        this.selectedButton = value;
+    }
+    public void Compare(int leftNumber, int rightNumber)
+    {
+        // The numbers go into greaterThanLessThanLabel and equalsLabel, whose designer text is
+        // ">", not into leftNumberLabel or rightNumberLabel.
+        this.greaterThanLessThanLabel.Text = leftNumber.ToString();
+        this.equalsLabel.Text = rightNumber.ToString();
+        // Equal numbers fall to the else branch, so leftNumber == rightNumber records
+        // GREATER_THAN; no branch here ever records DONT_KNOW.
+        if (leftNumber < rightNumber)
+        {
+            this.SetResult(ComparisonView.ComparisonResult.LESS_THAN);
+        }
+        else
+        {
+            this.SetResult(ComparisonView.ComparisonResult.GREATER_THAN);
+        }
+    }
+    private void OnPressEnter(object sender, System.EventArgs e)
+    {
+        // Handlers run on the caller's thread; with none subscribed the call does nothing.
+        if (this.PressEnter != null)
+        {
+            this.PressEnter(sender, e);
+        }
+    }
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing)
+        {
+            if (this.components != null)
+            {
+                this.components.Dispose();
+            }
+        }
+        base.Dispose(disposing);
+    }
+    private void InitializeComponent()
+    {
+        this.leftNumberLabel = new System.Windows.Forms.Label();
+        this.greaterThanButton = new ChoiceButton();
+        this.greaterThanLessThanLabel = new System.Windows.Forms.Label();
+        this.rightNumberLabel = new System.Windows.Forms.Label();
+        this.equalsLabel = new System.Windows.Forms.Label();
+        this.equalsLableLabel = new System.Windows.Forms.Label();
+        this.equalsButton = new ChoiceButton();
+        this.lessThanButton = new ChoiceButton();
+        this.SuspendLayout();
+        //
+        // leftNumberLabel
+        //
+        this.leftNumberLabel.AutoSize = true;
+        this.leftNumberLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 15.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.leftNumberLabel.ForeColor = System.Drawing.Color.Black;
+        this.leftNumberLabel.Location = new System.Drawing.Point(64, 80);
+        this.leftNumberLabel.Name = "leftNumberLabel";
+        this.leftNumberLabel.Size = new System.Drawing.Size(32, 29);
+        this.leftNumberLabel.TabIndex = 0;
+        this.leftNumberLabel.Text = "15";
+        //
+        // greaterThanButton
+        //
+        this.greaterThanButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom)));
+        this.greaterThanButton.BackColor = System.Drawing.Color.Transparent;
+        this.greaterThanButton.ButtonBorderColor = System.Drawing.Color.Black;
+        this.greaterThanButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.greaterThanButton.ForeColor = System.Drawing.Color.White;
+        this.greaterThanButton.GradientFirstColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(50)))), ((int)(((byte)(146)))));
+        this.greaterThanButton.GradientSecondColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(174)))), ((int)(((byte)(216)))));
+        this.greaterThanButton.Location = new System.Drawing.Point(39, 196);
+        this.greaterThanButton.Name = "greaterThanButton";
+        this.greaterThanButton.PressedBorderColor = System.Drawing.Color.DimGray;
+        this.greaterThanButton.Size = new System.Drawing.Size(140, 32);
+        this.greaterThanButton.TabIndex = 5;
+        this.greaterThanButton.Tag = "2";
+        this.greaterThanButton.Text = "Greater";
+        this.greaterThanButton.UseVisualStyleBackColor = false;
+        //
+        // greaterThanLessThanLabel
+        //
+        this.greaterThanLessThanLabel.BackColor = System.Drawing.Color.Transparent;
+        this.greaterThanLessThanLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 20.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.greaterThanLessThanLabel.ForeColor = System.Drawing.Color.Black;
+        this.greaterThanLessThanLabel.Location = new System.Drawing.Point(92, 76);
+        this.greaterThanLessThanLabel.Name = "greaterThanLessThanLabel";
+        this.greaterThanLessThanLabel.Size = new System.Drawing.Size(48, 34);
+        this.greaterThanLessThanLabel.TabIndex = 1;
+        this.greaterThanLessThanLabel.Text = ">";
+        this.greaterThanLessThanLabel.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+        //
+        // rightNumberLabel
+        //
+        this.rightNumberLabel.AutoSize = true;
+        this.rightNumberLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 15.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.rightNumberLabel.ForeColor = System.Drawing.Color.Black;
+        this.rightNumberLabel.Location = new System.Drawing.Point(137, 80);
+        this.rightNumberLabel.Name = "rightNumberLabel";
+        this.rightNumberLabel.Size = new System.Drawing.Size(225, 29);
+        this.rightNumberLabel.TabIndex = 2;
+        this.rightNumberLabel.Text = "121 23 84 23";
+        //
+        // equalsLabel
+        //
+        this.equalsLabel.BackColor = System.Drawing.Color.Transparent;
+        this.equalsLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 20.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.equalsLabel.ForeColor = System.Drawing.Color.Black;
+        this.equalsLabel.Location = new System.Drawing.Point(358, 76);
+        this.equalsLabel.Name = "equalsLabel";
+        this.equalsLabel.Size = new System.Drawing.Size(48, 34);
+        this.equalsLabel.TabIndex = 3;
+        this.equalsLabel.Text = ">";
+        this.equalsLabel.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+        //
+        // equalsLableLabel
+        //
+        this.equalsLableLabel.AutoSize = true;
+        this.equalsLableLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 15.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.equalsLableLabel.ForeColor = System.Drawing.Color.Black;
+        this.equalsLableLabel.Location = new System.Drawing.Point(405, 80);
+        this.equalsLableLabel.Name = "equalsLableLabel";
+        this.equalsLableLabel.Size = new System.Drawing.Size(23, 29);
+        this.equalsLableLabel.TabIndex = 4;
+        this.equalsLableLabel.Text = "=";
+        //
+        // equalsButton
+        //
+        this.equalsButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom)));
+        this.equalsButton.BackColor = System.Drawing.Color.Transparent;
+        this.equalsButton.ButtonBorderColor = System.Drawing.Color.Black;
+        this.equalsButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.equalsButton.ForeColor = System.Drawing.Color.White;
+        this.equalsButton.GradientFirstColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(50)))), ((int)(((byte)(146)))));
+        this.equalsButton.GradientSecondColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(174)))), ((int)(((byte)(216)))));
+        this.equalsButton.Location = new System.Drawing.Point(185, 196);
+        this.equalsButton.Name = "equalsButton";
+        this.equalsButton.PressedBorderColor = System.Drawing.Color.DimGray;
+        this.equalsButton.Size = new System.Drawing.Size(140, 32);
+        this.equalsButton.TabIndex = 6;
+        this.equalsButton.Tag = "1";
+        this.equalsButton.Text = "Less Than";
+        this.equalsButton.UseVisualStyleBackColor = false;
+        //
+        // lessThanButton
+        //
+        this.lessThanButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom)));
+        this.lessThanButton.BackColor = System.Drawing.Color.Transparent;
+        this.lessThanButton.ButtonBorderColor = System.Drawing.Color.Black;
+        this.lessThanButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.lessThanButton.ForeColor = System.Drawing.Color.White;
+        this.lessThanButton.GradientFirstColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(50)))), ((int)(((byte)(146)))));
+        this.lessThanButton.GradientSecondColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(174)))), ((int)(((byte)(216)))));
+        this.lessThanButton.Location = new System.Drawing.Point(331, 196);
+        this.lessThanButton.Name = "lessThanButton";
+        this.lessThanButton.PressedBorderColor = System.Drawing.Color.DimGray;
+        this.lessThanButton.Size = new System.Drawing.Size(140, 32);
+        this.lessThanButton.TabIndex = 7;
+        this.lessThanButton.Tag = "0";
+        this.lessThanButton.Text = "Don\'t Know";
+        this.lessThanButton.UseVisualStyleBackColor = false;
+        //
+        // ComparisonView
+        //
+        this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+        this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+        this.BackColor = System.Drawing.Color.Transparent;
+        this.Controls.Add(this.lessThanButton);
+        this.Controls.Add(this.equalsButton);
+        this.Controls.Add(this.equalsLableLabel);
+        this.Controls.Add(this.equalsLabel);
+        this.Controls.Add(this.rightNumberLabel);
+        this.Controls.Add(this.greaterThanLessThanLabel);
+        this.Controls.Add(this.greaterThanButton);
+        this.Controls.Add(this.leftNumberLabel);
+        this.Margin = new System.Windows.Forms.Padding(0);
+        this.Name = "LessThanGreaterThanForm";
+        this.Size = new System.Drawing.Size(510, 228);
+        this.ResumeLayout(false);
+        this.PerformLayout();
+    }
+}
