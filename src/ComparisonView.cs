@@ -21,6 +21,10 @@ public sealed class ComparisonView : System.Windows.Forms.UserControl, IComparis
     private ChoiceButton equalsButton;
     private ChoiceButton lessThanButton;
     private ComparisonView.ComparisonResult selectedButton;
+    public ComparisonView()
+    {
+        this.InitializeComponent();
+    }
     [System.Runtime.CompilerServices.SpecialName]
     public void AddChangedHandler(System.EventHandler value)
     {
@@ -61,10 +65,8 @@ public sealed class ComparisonView : System.Windows.Forms.UserControl, IComparis
     }
     public void Compare(int leftNumber, int rightNumber)
     {
-        // The numbers go into greaterThanLessThanLabel and equalsLabel, whose designer text is
-        // ">", not into leftNumberLabel or rightNumberLabel.
-        this.greaterThanLessThanLabel.Text = leftNumber.ToString();
-        this.equalsLabel.Text = rightNumber.ToString();
+        this.leftNumberLabel.Text = leftNumber.ToString();
+        this.rightNumberLabel.Text = rightNumber.ToString();
         // Equal numbers fall to the else branch, so leftNumber == rightNumber records
         // GREATER_THAN; no branch here ever records DONT_KNOW.
         if (leftNumber < rightNumber)
@@ -135,6 +137,7 @@ public sealed class ComparisonView : System.Windows.Forms.UserControl, IComparis
         this.greaterThanButton.Tag = "2";
         this.greaterThanButton.Text = "Greater";
         this.greaterThanButton.UseVisualStyleBackColor = false;
+        this.greaterThanButton.Click += new System.EventHandler(this.OnPressEnter);
         //
         // greaterThanLessThanLabel
         //
@@ -199,6 +202,7 @@ public sealed class ComparisonView : System.Windows.Forms.UserControl, IComparis
         this.equalsButton.Tag = "1";
         this.equalsButton.Text = "Less Than";
         this.equalsButton.UseVisualStyleBackColor = false;
+        this.equalsButton.Click += new System.EventHandler(this.OnPressEnter);
         //
         // lessThanButton
         //
@@ -217,6 +221,7 @@ public sealed class ComparisonView : System.Windows.Forms.UserControl, IComparis
         this.lessThanButton.Tag = "0";
         this.lessThanButton.Text = "Don\'t Know";
         this.lessThanButton.UseVisualStyleBackColor = false;
+        this.lessThanButton.Click += new System.EventHandler(this.OnPressEnter);
         //
         // ComparisonView
         //
