@@ -16,6 +16,12 @@ internal sealed class DailyScores : Dictionary<DateTime, CategoryTotals> {
     internal int GetDayCount() { return this.intDaysInSeries; }
 
     /// <summary>
+    /// Constructs a series of the given number of days.
+    /// </summary>
+    /// <param name="intDaysInSeries">This is the number of days in the series.</param>
+    internal DailyScores(int intDaysInSeries) { this.intDaysInSeries = intDaysInSeries; }
+
+    /// <summary>
     /// This is the minimum date of the series.
     /// </summary>
     private DateTime daMinDate = DateTime.MaxValue;
@@ -78,9 +84,9 @@ internal sealed class DailyScores : Dictionary<DateTime, CategoryTotals> {
     /// <param name="myDate">This is the date.</param>
     /// <returns>The averaged points, or -1 when the date is unknown.</returns>
     internal int GetAverage(DateTime myDate) {
-        // The lookup needs the exact key, so myDate must have no time part to match.
-        if (this.ContainsKey(myDate)) {
-            CategoryTotals myClassOfCars = this[myDate];
+        // Days are keyed by their date part, as in AddScore.
+        if (this.ContainsKey(myDate.Date)) {
+            CategoryTotals myClassOfCars = this[myDate.Date];
             int intTotalPoints = 0;
             foreach (string myKey in myClassOfCars.Keys) {
                 intTotalPoints += myClassOfCars.GetWeightedTotal(myKey);
