@@ -41,9 +41,6 @@ internal class GroupPanel : Panel {
     /// </summary>
     internal static void PaintBox(Graphics myGraphics, Rectangle myBounds, int intRounding, int intShadowDepth, Color myShadow, Color myStart, Color myEnd, Color myBorder) {
         Rectangle myBox = new Rectangle(myBounds.X, myBounds.Y, myBounds.Width - intShadowDepth - 1, myBounds.Height - intShadowDepth - 1);
-        if (myBox.Width <= 0 || myBox.Height <= 0) {
-            return;
-        }
         myGraphics.SmoothingMode = SmoothingMode.AntiAlias;
         if (intShadowDepth > 0) {
             using (GraphicsPath myShadowPath = RoundedBox(new Rectangle(myBox.X + intShadowDepth, myBox.Y + intShadowDepth, myBox.Width, myBox.Height), intRounding))
