@@ -279,8 +279,9 @@ public sealed class ClassSettingsForm : Form {
     /// <param name="sender">This is the object passed in.</param>
     /// <param name="e">This is the event arguments passed in.</param>
     private void eventHelpOpening(object sender, EventArgs e) {
-        // Only log entry 17 is written here; the form stays open.
+        // Log entry 17 is written, then the form closes without saving, as with Cancel.
         Logger.Log(17);
+        this.eventCloseForm(sender, e);
     }
 
     /// <summary>
@@ -496,7 +497,7 @@ public sealed class ClassSettingsForm : Form {
         this.cbnClose.TabIndex = 11;
         this.cbnClose.Text = "Close";
         this.cbnClose.UseVisualStyleBackColor = false;
-        // The top-corner button runs eventHelpOpening, not eventCloseForm.
+        // The top-corner button runs eventHelpOpening, which closes the form.
         this.cbnClose.Click += new System.EventHandler(this.eventHelpOpening);
         // 
         // ClassSettingsForm
