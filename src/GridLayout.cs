@@ -23,8 +23,10 @@ internal sealed partial class GridLayout {
         foreach (RowSpec myGridColumn in myController.GetInformationRows()) {
             intIdentified += myGridColumn.CountRows();
         }
-        // Shrinking to zero first drops any cells left from an earlier build before resizing.
+        // Shrinking to zero first drops any cells left from an earlier build before resizing, and
+        // the stretch flag from an earlier build is cleared with them.
         myGrid.Redim(0, 0);
+        myGrid.AutoStretchColumnsToFitWidth = false;
         myGrid.Redim(intIdentified, myController.GetColumns().Count);
         foreach (ColumnSpec myIdentifier in myController.GetColumns()) {
             // Column specs map to grid columns by their position in the list.
