@@ -11,7 +11,7 @@ public sealed class ClassSettingsForm : Form {
     /// <summary>
     /// This is the event handler for any change made in the period drop down.
     /// </summary>
-    private EventHandler myEventHandlerSchedule;
+    private EventHandler myEventHandlerPeriod;
     /// <summary>
     /// This is the event handler for any change of the operation.
     /// </summary>
@@ -73,7 +73,7 @@ public sealed class ClassSettingsForm : Form {
     /// <summary>
     /// This is the drop down for the periods.
     /// </summary>
-    private System.Windows.Forms.ComboBox cbxBusinessPartner;
+    private System.Windows.Forms.ComboBox cbxPeriod;
     /// <summary>
     /// This is the close button.
     /// </summary>
@@ -88,7 +88,7 @@ public sealed class ClassSettingsForm : Form {
 
         // Each handler is kept as one stored delegate so the same instance can be detached and
         // reattached around programmatic updates in eventScheduleChangedHandler.
-        this.myEventHandlerSchedule = new EventHandler(this.eventSchedulechanged);
+        this.myEventHandlerPeriod = new EventHandler(this.eventPeriodChanged);
         this.myEventHandlerOperation = new EventHandler(this.eventOperationChanged);
         this.myEventHandlerAudio = new EventHandler(this.eventAudioChanged);
     }
@@ -127,11 +127,11 @@ public sealed class ClassSettingsForm : Form {
         this.cbxMode.DisplayMember = "Text";
         this.cbxMode.ValueMember = "Operation";
 
-        this.cbxBusinessPartner.DataSource = Terms.GetPeriods(true);
-        this.cbxBusinessPartner.DisplayMember = "Text";
+        this.cbxPeriod.DataSource = Terms.GetPeriods(true);
+        this.cbxPeriod.DisplayMember = "Text";
         // The selected value is read as a Period at line 162 and set from an int at line 150, so
         // this member must hold the period's numeric value.
-        this.cbxBusinessPartner.ValueMember = ResourceLookup.GetString(-524052994);
+        this.cbxPeriod.ValueMember = ResourceLookup.GetString(-524052994);
 
         // The handler is attached only after the initial selection, then called once directly so
         // the working copy and the other controls match the chosen schedule.
@@ -164,22 +164,22 @@ public sealed class ClassSettingsForm : Form {
         this.cbxMode.SelectedValue = this.myWorkingMode.GetDiscipline();
         this.cbxMode.SelectedIndexChanged += this.myEventHandlerOperation;
 
-        this.cbxBusinessPartner.SelectedIndexChanged -= this.myEventHandlerSchedule;
-        this.cbxBusinessPartner.SelectedValue = (int)this.myWorkingMode.GetPeriod();
-        this.cbxBusinessPartner.SelectedIndexChanged += this.myEventHandlerSchedule;
+        this.cbxPeriod.SelectedIndexChanged -= this.myEventHandlerPeriod;
+        this.cbxPeriod.SelectedValue = (int)this.myWorkingMode.GetPeriod();
+        this.cbxPeriod.SelectedIndexChanged += this.myEventHandlerPeriod;
     }
     /// <summary>
     /// This is the event for changing the period for the schedule;
     /// </summary>
     /// <param name="sender">This is the object passed in.</param>
     /// <param name="e">This is the event arguments passed in.</param>
-    private void eventSchedulechanged(object sender, EventArgs e) {
+    private void eventPeriodChanged(object sender, EventArgs e) {
         // Change events can arrive before a schedule has been loaded, when the working copy is
         // still null.
         if (this.myWorkingMode == null) {
             return;
         }
-        this.myWorkingMode.SetPeriod((Period)this.cbxBusinessPartner.SelectedValue);
+        this.myWorkingMode.SetPeriod((Period)this.cbxPeriod.SelectedValue);
     }
     /// <summary>
     /// This is the event for changing the operation.
@@ -310,7 +310,7 @@ public sealed class ClassSettingsForm : Form {
         this.lblOperation = new System.Windows.Forms.Label();
         this.cbxScheduleChoice = new System.Windows.Forms.ComboBox();
         this.ckbAudio = new System.Windows.Forms.CheckBox();
-        this.cbxBusinessPartner = new System.Windows.Forms.ComboBox();
+        this.cbxPeriod = new System.Windows.Forms.ComboBox();
         this.lblHeading = new System.Windows.Forms.Label();
         this.sltCancel = new ChoiceButton();
         this.sltDelete = new ChoiceButton();
@@ -330,7 +330,7 @@ public sealed class ClassSettingsForm : Form {
         this.pnlEdit.Controls.Add(this.lblHeading);
         this.pnlEdit.Controls.Add(this.lblLevel);
         this.pnlEdit.Controls.Add(this.lblOperation);
-        this.pnlEdit.Controls.Add(this.cbxBusinessPartner);
+        this.pnlEdit.Controls.Add(this.cbxPeriod);
         this.pnlEdit.Controls.Add(this.cbxScheduleChoice);
         this.pnlEdit.Controls.Add(this.ckbAudio);
         this.pnlEdit.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -418,16 +418,16 @@ public sealed class ClassSettingsForm : Form {
         this.ckbAudio.Text = "Allow Audio";
         this.ckbAudio.UseVisualStyleBackColor = true;
         // 
-        // cbxBusinessPartner
+        // cbxPeriod
         // 
-        this.cbxBusinessPartner.DropDownHeight = 500;
-        this.cbxBusinessPartner.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-        this.cbxBusinessPartner.FormattingEnabled = true;
-        this.cbxBusinessPartner.IntegralHeight = false;
-        this.cbxBusinessPartner.Location = new System.Drawing.Point(121, 118);
-        this.cbxBusinessPartner.Name = "cbxBusinessPartner";
-        this.cbxBusinessPartner.Size = new System.Drawing.Size(194, 24);
-        this.cbxBusinessPartner.TabIndex = 7;
+        this.cbxPeriod.DropDownHeight = 500;
+        this.cbxPeriod.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+        this.cbxPeriod.FormattingEnabled = true;
+        this.cbxPeriod.IntegralHeight = false;
+        this.cbxPeriod.Location = new System.Drawing.Point(121, 118);
+        this.cbxPeriod.Name = "cbxPeriod";
+        this.cbxPeriod.Size = new System.Drawing.Size(194, 24);
+        this.cbxPeriod.TabIndex = 7;
         // 
         // lblHeading
         // 
