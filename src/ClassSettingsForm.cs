@@ -37,7 +37,7 @@ public sealed class ClassSettingsForm : Form {
     /// <summary>
     /// This is the combo box for the operation to use.
     /// </summary>
-    private System.Windows.Forms.ComboBox cbxMode;
+    private System.Windows.Forms.ComboBox cbxOperation;
     /// <summary>
     /// This is the combo box for the schedules of the program.
     /// </summary>
@@ -65,7 +65,7 @@ public sealed class ClassSettingsForm : Form {
     /// <summary>
     /// This is the button that saves the changes.
     /// </summary>
-    private ChoiceButton sltDelete;
+    private ChoiceButton sltSave;
     /// <summary>
     /// This is the label for Operation.
     /// </summary>
@@ -123,9 +123,9 @@ public sealed class ClassSettingsForm : Form {
 
         // Operation and period sources must be bound before eventScheduleChangedHandler sets their
         // SelectedValue, or the values would find no item to match.
-        this.cbxMode.DataSource = Catalog.GetDisciplines();
-        this.cbxMode.DisplayMember = "Text";
-        this.cbxMode.ValueMember = "Operation";
+        this.cbxOperation.DataSource = Catalog.GetDisciplines();
+        this.cbxOperation.DisplayMember = "Text";
+        this.cbxOperation.ValueMember = "Operation";
 
         this.cbxPeriod.DataSource = Terms.GetPeriods(true);
         this.cbxPeriod.DisplayMember = "Text";
@@ -160,9 +160,9 @@ public sealed class ClassSettingsForm : Form {
         this.ckbAudio.Checked = this.myWorkingMode.GetAudioStatus();
         this.ckbAudio.CheckedChanged += this.myEventHandlerAudio;
 
-        this.cbxMode.SelectedIndexChanged -= this.myEventHandlerOperation;
-        this.cbxMode.SelectedValue = this.myWorkingMode.GetDiscipline();
-        this.cbxMode.SelectedIndexChanged += this.myEventHandlerOperation;
+        this.cbxOperation.SelectedIndexChanged -= this.myEventHandlerOperation;
+        this.cbxOperation.SelectedValue = this.myWorkingMode.GetDiscipline();
+        this.cbxOperation.SelectedIndexChanged += this.myEventHandlerOperation;
 
         this.cbxPeriod.SelectedIndexChanged -= this.myEventHandlerPeriod;
         this.cbxPeriod.SelectedValue = (int)this.myWorkingMode.GetPeriod();
@@ -190,7 +190,7 @@ public sealed class ClassSettingsForm : Form {
         if (this.myWorkingMode == null) {
             return;
         }
-        this.myWorkingMode.SetDiscipline((Discipline)this.cbxMode.SelectedValue);
+        this.myWorkingMode.SetDiscipline((Discipline)this.cbxOperation.SelectedValue);
     }
     /// <summary>
     /// This is the event for changing the audio button.
@@ -278,7 +278,7 @@ public sealed class ClassSettingsForm : Form {
     /// </summary>
     /// <param name="sender">This is the object passed in.</param>
     /// <param name="e">This is the event arguments passed in.</param>
-    private void eventHelpOpening(object sender, EventArgs e) {
+    private void eventCloseButtonClick(object sender, EventArgs e) {
         // Log entry 17 is written, then the form closes without saving, as with Cancel.
         Logger.Log(17);
         this.eventCloseForm(sender, e);
@@ -304,7 +304,7 @@ public sealed class ClassSettingsForm : Form {
     /// </summary>
     private void InitializeComponent () {
         this.pnlEdit = new GroupPanel();
-        this.cbxMode = new System.Windows.Forms.ComboBox();
+        this.cbxOperation = new System.Windows.Forms.ComboBox();
         this.lblMode = new System.Windows.Forms.Label();
         this.lblLevel = new System.Windows.Forms.Label();
         this.lblOperation = new System.Windows.Forms.Label();
@@ -313,7 +313,7 @@ public sealed class ClassSettingsForm : Form {
         this.cbxPeriod = new System.Windows.Forms.ComboBox();
         this.lblHeading = new System.Windows.Forms.Label();
         this.sltCancel = new ChoiceButton();
-        this.sltDelete = new ChoiceButton();
+        this.sltSave = new ChoiceButton();
         this.cbnClose = new ChoiceButton();
         this.pnlEdit.SuspendLayout();
         this.SuspendLayout();
@@ -323,10 +323,10 @@ public sealed class ClassSettingsForm : Form {
         this.pnlEdit.BackColor = System.Drawing.Color.Transparent;
         this.pnlEdit.BorderColor = System.Drawing.Color.Black;
         this.pnlEdit.Controls.Add(this.lblMode);
-        this.pnlEdit.Controls.Add(this.cbxMode);
+        this.pnlEdit.Controls.Add(this.cbxOperation);
         this.pnlEdit.Controls.Add(this.cbnClose);
         this.pnlEdit.Controls.Add(this.sltCancel);
-        this.pnlEdit.Controls.Add(this.sltDelete);
+        this.pnlEdit.Controls.Add(this.sltSave);
         this.pnlEdit.Controls.Add(this.lblHeading);
         this.pnlEdit.Controls.Add(this.lblLevel);
         this.pnlEdit.Controls.Add(this.lblOperation);
@@ -348,16 +348,16 @@ public sealed class ClassSettingsForm : Form {
         this.pnlEdit.Size = new System.Drawing.Size(335, 234);
         this.pnlEdit.TabIndex = 0;
         // 
-        // cbxMode
+        // cbxOperation
         // 
-        this.cbxMode.DropDownHeight = 500;
-        this.cbxMode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-        this.cbxMode.FormattingEnabled = true;
-        this.cbxMode.IntegralHeight = false;
-        this.cbxMode.Location = new System.Drawing.Point(121, 88);
-        this.cbxMode.Name = "cbxMode";
-        this.cbxMode.Size = new System.Drawing.Size(194, 24);
-        this.cbxMode.TabIndex = 5;
+        this.cbxOperation.DropDownHeight = 500;
+        this.cbxOperation.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+        this.cbxOperation.FormattingEnabled = true;
+        this.cbxOperation.IntegralHeight = false;
+        this.cbxOperation.Location = new System.Drawing.Point(121, 88);
+        this.cbxOperation.Name = "cbxOperation";
+        this.cbxOperation.Size = new System.Drawing.Size(194, 24);
+        this.cbxOperation.TabIndex = 5;
         // 
         // lblMode
         // 
@@ -461,25 +461,25 @@ public sealed class ClassSettingsForm : Form {
         this.sltCancel.UseVisualStyleBackColor = false;
         this.sltCancel.Click += new System.EventHandler(this.eventCloseForm);
         // 
-        // sltDelete
+        // sltSave
         // 
-        this.sltDelete.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom)));
-        this.sltDelete.BackColor = System.Drawing.Color.Transparent;
-        this.sltDelete.BorderColor = System.Drawing.Color.Black;
-        this.sltDelete.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-        this.sltDelete.ForeColor = System.Drawing.Color.White;
-        this.sltDelete.GradientEndColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(50)))), ((int)(((byte)(146)))));
-        this.sltDelete.GradientStartColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(174)))), ((int)(((byte)(216)))));
-        this.sltDelete.Location = new System.Drawing.Point(154, 187);
-        this.sltDelete.Name = "sltDelete";
-        this.sltDelete.Shadow = System.Drawing.Color.DimGray;
-        this.sltDelete.Size = new System.Drawing.Size(80, 32);
-        this.sltDelete.TabIndex = 9;
-        this.sltDelete.Text = "&Delete";
-        this.sltDelete.UseVisualStyleBackColor = false;
+        this.sltSave.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom)));
+        this.sltSave.BackColor = System.Drawing.Color.Transparent;
+        this.sltSave.BorderColor = System.Drawing.Color.Black;
+        this.sltSave.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.sltSave.ForeColor = System.Drawing.Color.White;
+        this.sltSave.GradientEndColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(50)))), ((int)(((byte)(146)))));
+        this.sltSave.GradientStartColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(174)))), ((int)(((byte)(216)))));
+        this.sltSave.Location = new System.Drawing.Point(154, 187);
+        this.sltSave.Name = "sltSave";
+        this.sltSave.Shadow = System.Drawing.Color.DimGray;
+        this.sltSave.Size = new System.Drawing.Size(80, 32);
+        this.sltSave.TabIndex = 9;
+        this.sltSave.Text = "&Delete";
+        this.sltSave.UseVisualStyleBackColor = false;
         // This button's click runs eventSaveChanges; it is also the AcceptButton, so Enter runs
         // the save too.
-        this.sltDelete.Click += new System.EventHandler(this.eventSaveChanges);
+        this.sltSave.Click += new System.EventHandler(this.eventSaveChanges);
         // 
         // cbnClose
         // 
@@ -497,12 +497,12 @@ public sealed class ClassSettingsForm : Form {
         this.cbnClose.TabIndex = 11;
         this.cbnClose.Text = "Close";
         this.cbnClose.UseVisualStyleBackColor = false;
-        // The top-corner button runs eventHelpOpening, which closes the form.
-        this.cbnClose.Click += new System.EventHandler(this.eventHelpOpening);
+        // The top-corner button runs eventCloseButtonClick, which closes the form.
+        this.cbnClose.Click += new System.EventHandler(this.eventCloseButtonClick);
         // 
         // ClassSettingsForm
         // 
-        this.AcceptButton = this.sltDelete;
+        this.AcceptButton = this.sltSave;
         this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));

@@ -38,7 +38,7 @@ public class ScheduleTests {
         Assert.Equal(blnStored, myAudio.Checked);
 
         myAudio.Checked = !blnStored;
-        Press(myForm, "sltDelete");
+        Press(myForm, "sltSave");
         Assert.Equal(DialogResult.OK, myForm.DialogResult);
         Assert.Equal(!blnStored, ReadAudio(strName));
         Assert.Equal(strName, Session.GetModeToUse());
