@@ -129,8 +129,8 @@ public sealed class ClassSettingsForm : Form {
 
         this.cbxPeriod.DataSource = Terms.GetPeriods(true);
         this.cbxPeriod.DisplayMember = "Text";
-        // The selected value is read as a Period at line 162 and set from an int at line 150, so
-        // this member must hold the period's numeric value.
+        // The selected value is read as a Period in eventPeriodChanged and set from an int in
+        // eventScheduleChangedHandler, so this member must hold the period's numeric value.
         this.cbxPeriod.ValueMember = ResourceLookup.GetString(-524052994);
 
         // The handler is attached only after the initial selection, then called once directly so
@@ -255,7 +255,7 @@ public sealed class ClassSettingsForm : Form {
         Session.SaveCurrentMode();
         // When no schedule is in use and the current level is above 35 the dialog reports Cancel
         // even though the values were saved.
-        if (Session.GetModeToUse().Length == 0 && (int)Session.GetCurrentLevel() > 35) {
+        if (Session.GetModeToUse().Length == 0 && Session.GetCurrentLevel() > 35) {
             this.DialogResult = DialogResult.Cancel;
         } else {
             this.DialogResult = DialogResult.OK;
@@ -407,7 +407,7 @@ public sealed class ClassSettingsForm : Form {
         // 
         this.ckbAudio.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom)));
         this.ckbAudio.AutoSize = true;
-        // The designer default is overwritten from the working copy at line 142.
+        // The designer default is overwritten from the working copy in eventScheduleChangedHandler.
         this.ckbAudio.Checked = true;
         this.ckbAudio.CheckState = System.Windows.Forms.CheckState.Checked;
         this.ckbAudio.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -446,7 +446,7 @@ public sealed class ClassSettingsForm : Form {
         this.sltCancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom)));
         this.sltCancel.BackColor = System.Drawing.Color.Transparent;
         this.sltCancel.BorderColor = System.Drawing.Color.Black;
-        // With CancelButton set at line 465, Escape also triggers this button.
+        // With CancelButton set to this button below, Escape also triggers it.
         this.sltCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
         this.sltCancel.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.sltCancel.ForeColor = System.Drawing.Color.White;
