@@ -10,17 +10,17 @@ public sealed class ComparisonView : System.Windows.Forms.UserControl, IComparis
         GREATER_THAN = 2,
         DONT_KNOW = 3
     }
-    private System.EventHandler PressEnter;
+    private System.EventHandler Changed;
     private System.ComponentModel.IContainer components;
     private System.Windows.Forms.Label leftNumberLabel;
     private ChoiceButton greaterThanButton;
     private System.Windows.Forms.Label greaterThanLessThanLabel;
     private System.Windows.Forms.Label rightNumberLabel;
     private System.Windows.Forms.Label equalsLabel;
-    private System.Windows.Forms.Label equalsLableLabel;
-    private ChoiceButton equalsButton;
+    private System.Windows.Forms.Label equalsSignLabel;
     private ChoiceButton lessThanButton;
-    private ComparisonView.ComparisonResult selectedButton;
+    private ChoiceButton dontKnowButton;
+    private ComparisonView.ComparisonResult result;
     public ComparisonView()
     {
         this.InitializeComponent();
@@ -29,14 +29,14 @@ public sealed class ComparisonView : System.Windows.Forms.UserControl, IComparis
     public void AddChangedHandler(System.EventHandler value)
     {
         // Lock-free add: combine onto the current list and retry if another thread swapped
-        // PressEnter in between, so no concurrent subscription is lost.
-        System.EventHandler handler2 = this.PressEnter;
+        // Changed in between, so no concurrent subscription is lost.
+        System.EventHandler handler2 = this.Changed;
         System.EventHandler handler3;
         do
         {
             handler3 = handler2;
             System.EventHandler handler4 = (System.EventHandler)((System.Delegate)System.Delegate.Combine(handler3, value));
-            handler2 = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.PressEnter, handler4, handler3);
+            handler2 = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.Changed, handler4, handler3);
         }
         while (handler2 != handler3);
     }
@@ -45,23 +45,23 @@ public sealed class ComparisonView : System.Windows.Forms.UserControl, IComparis
     {
         // Same compare-and-swap loop as AddChangedHandler; removing a handler that was never added
         // leaves the list as it was.
-        System.EventHandler handler2 = this.PressEnter;
+        System.EventHandler handler2 = this.Changed;
         System.EventHandler handler3;
         do
         {
             handler3 = handler2;
             System.EventHandler handler4 = (System.EventHandler)((System.Delegate)System.Delegate.Remove(handler3, value));
-            handler2 = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.PressEnter, handler4, handler3);
+            handler2 = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.Changed, handler4, handler3);
         }
         while (handler2 != handler3);
     }
     internal ComparisonView.ComparisonResult GetResult()
     {
-        return this.selectedButton;
+        return this.result;
     }
     private void SetResult(ComparisonView.ComparisonResult value)
     {
-        this.selectedButton = value;
+        this.result = value;
     }
     public void Compare(int leftNumber, int rightNumber)
     {
@@ -78,12 +78,12 @@ public sealed class ComparisonView : System.Windows.Forms.UserControl, IComparis
             this.SetResult(ComparisonView.ComparisonResult.GREATER_THAN);
         }
     }
-    private void OnPressEnter(object sender, System.EventArgs e)
+    private void OnAnswerClick(object sender, System.EventArgs e)
     {
         // Handlers run on the caller's thread; with none subscribed the call does nothing.
-        if (this.PressEnter != null)
+        if (this.Changed != null)
         {
-            this.PressEnter(sender, e);
+            this.Changed(sender, e);
         }
     }
     protected override void Dispose(bool disposing)
@@ -104,9 +104,9 @@ public sealed class ComparisonView : System.Windows.Forms.UserControl, IComparis
         this.greaterThanLessThanLabel = new System.Windows.Forms.Label();
         this.rightNumberLabel = new System.Windows.Forms.Label();
         this.equalsLabel = new System.Windows.Forms.Label();
-        this.equalsLableLabel = new System.Windows.Forms.Label();
-        this.equalsButton = new ChoiceButton();
+        this.equalsSignLabel = new System.Windows.Forms.Label();
         this.lessThanButton = new ChoiceButton();
+        this.dontKnowButton = new ChoiceButton();
         this.SuspendLayout();
         //
         // leftNumberLabel
@@ -137,7 +137,7 @@ public sealed class ComparisonView : System.Windows.Forms.UserControl, IComparis
         this.greaterThanButton.Tag = "2";
         this.greaterThanButton.Text = "Greater";
         this.greaterThanButton.UseVisualStyleBackColor = false;
-        this.greaterThanButton.Click += new System.EventHandler(this.OnPressEnter);
+        this.greaterThanButton.Click += new System.EventHandler(this.OnAnswerClick);
         //
         // greaterThanLessThanLabel
         //
@@ -174,35 +174,16 @@ public sealed class ComparisonView : System.Windows.Forms.UserControl, IComparis
         this.equalsLabel.Text = ">";
         this.equalsLabel.TextAlign = System.Drawing.ContentAlignment.TopCenter;
         //
-        // equalsLableLabel
+        // equalsSignLabel
         //
-        this.equalsLableLabel.AutoSize = true;
-        this.equalsLableLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 15.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-        this.equalsLableLabel.ForeColor = System.Drawing.Color.Black;
-        this.equalsLableLabel.Location = new System.Drawing.Point(405, 80);
-        this.equalsLableLabel.Name = "equalsLableLabel";
-        this.equalsLableLabel.Size = new System.Drawing.Size(23, 29);
-        this.equalsLableLabel.TabIndex = 4;
-        this.equalsLableLabel.Text = "=";
-        //
-        // equalsButton
-        //
-        this.equalsButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom)));
-        this.equalsButton.BackColor = System.Drawing.Color.Transparent;
-        this.equalsButton.ButtonBorderColor = System.Drawing.Color.Black;
-        this.equalsButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-        this.equalsButton.ForeColor = System.Drawing.Color.White;
-        this.equalsButton.GradientFirstColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(50)))), ((int)(((byte)(146)))));
-        this.equalsButton.GradientSecondColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(174)))), ((int)(((byte)(216)))));
-        this.equalsButton.Location = new System.Drawing.Point(185, 196);
-        this.equalsButton.Name = "equalsButton";
-        this.equalsButton.PressedBorderColor = System.Drawing.Color.DimGray;
-        this.equalsButton.Size = new System.Drawing.Size(140, 32);
-        this.equalsButton.TabIndex = 6;
-        this.equalsButton.Tag = "1";
-        this.equalsButton.Text = "Less Than";
-        this.equalsButton.UseVisualStyleBackColor = false;
-        this.equalsButton.Click += new System.EventHandler(this.OnPressEnter);
+        this.equalsSignLabel.AutoSize = true;
+        this.equalsSignLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 15.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.equalsSignLabel.ForeColor = System.Drawing.Color.Black;
+        this.equalsSignLabel.Location = new System.Drawing.Point(405, 80);
+        this.equalsSignLabel.Name = "equalsSignLabel";
+        this.equalsSignLabel.Size = new System.Drawing.Size(23, 29);
+        this.equalsSignLabel.TabIndex = 4;
+        this.equalsSignLabel.Text = "=";
         //
         // lessThanButton
         //
@@ -213,24 +194,43 @@ public sealed class ComparisonView : System.Windows.Forms.UserControl, IComparis
         this.lessThanButton.ForeColor = System.Drawing.Color.White;
         this.lessThanButton.GradientFirstColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(50)))), ((int)(((byte)(146)))));
         this.lessThanButton.GradientSecondColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(174)))), ((int)(((byte)(216)))));
-        this.lessThanButton.Location = new System.Drawing.Point(331, 196);
+        this.lessThanButton.Location = new System.Drawing.Point(185, 196);
         this.lessThanButton.Name = "lessThanButton";
         this.lessThanButton.PressedBorderColor = System.Drawing.Color.DimGray;
         this.lessThanButton.Size = new System.Drawing.Size(140, 32);
-        this.lessThanButton.TabIndex = 7;
-        this.lessThanButton.Tag = "0";
-        this.lessThanButton.Text = "Don\'t Know";
+        this.lessThanButton.TabIndex = 6;
+        this.lessThanButton.Tag = "1";
+        this.lessThanButton.Text = "Less Than";
         this.lessThanButton.UseVisualStyleBackColor = false;
-        this.lessThanButton.Click += new System.EventHandler(this.OnPressEnter);
+        this.lessThanButton.Click += new System.EventHandler(this.OnAnswerClick);
+        //
+        // dontKnowButton
+        //
+        this.dontKnowButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom)));
+        this.dontKnowButton.BackColor = System.Drawing.Color.Transparent;
+        this.dontKnowButton.ButtonBorderColor = System.Drawing.Color.Black;
+        this.dontKnowButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.dontKnowButton.ForeColor = System.Drawing.Color.White;
+        this.dontKnowButton.GradientFirstColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(50)))), ((int)(((byte)(146)))));
+        this.dontKnowButton.GradientSecondColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(174)))), ((int)(((byte)(216)))));
+        this.dontKnowButton.Location = new System.Drawing.Point(331, 196);
+        this.dontKnowButton.Name = "dontKnowButton";
+        this.dontKnowButton.PressedBorderColor = System.Drawing.Color.DimGray;
+        this.dontKnowButton.Size = new System.Drawing.Size(140, 32);
+        this.dontKnowButton.TabIndex = 7;
+        this.dontKnowButton.Tag = "0";
+        this.dontKnowButton.Text = "Don\'t Know";
+        this.dontKnowButton.UseVisualStyleBackColor = false;
+        this.dontKnowButton.Click += new System.EventHandler(this.OnAnswerClick);
         //
         // ComparisonView
         //
         this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.BackColor = System.Drawing.Color.Transparent;
+        this.Controls.Add(this.dontKnowButton);
         this.Controls.Add(this.lessThanButton);
-        this.Controls.Add(this.equalsButton);
-        this.Controls.Add(this.equalsLableLabel);
+        this.Controls.Add(this.equalsSignLabel);
         this.Controls.Add(this.equalsLabel);
         this.Controls.Add(this.rightNumberLabel);
         this.Controls.Add(this.greaterThanLessThanLabel);

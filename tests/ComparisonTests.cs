@@ -23,7 +23,7 @@ public class ComparisonTests {
         myView.AddChangedHandler((sender, e) => myHeard = sender);
         myView.AddChangedHandler(myRemoved);
         myView.RemoveChangedHandler(myRemoved);
-        Button myButton = (Button)myView.Controls.Find("equalsButton", false)[0];
+        Button myButton = (Button)myView.Controls.Find("lessThanButton", false)[0];
         myButton.PerformClick();
         Assert.Same(myButton, myHeard);
         Assert.Equal(0, intRemovedCalls);
