@@ -25,35 +25,33 @@ public sealed class ComparisonView : System.Windows.Forms.UserControl, IComparis
     {
         this.InitializeComponent();
     }
-    [System.Runtime.CompilerServices.SpecialName]
     public void AddChangedHandler(System.EventHandler value)
     {
         // Lock-free add: combine onto the current list and retry if another thread swapped
         // Changed in between, so no concurrent subscription is lost.
-        System.EventHandler handler2 = this.Changed;
-        System.EventHandler handler3;
+        System.EventHandler current = this.Changed;
+        System.EventHandler expected;
         do
         {
-            handler3 = handler2;
-            System.EventHandler handler4 = (System.EventHandler)((System.Delegate)System.Delegate.Combine(handler3, value));
-            handler2 = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.Changed, handler4, handler3);
+            expected = current;
+            System.EventHandler updated = (System.EventHandler)System.Delegate.Combine(expected, value);
+            current = System.Threading.Interlocked.CompareExchange(ref this.Changed, updated, expected);
         }
-        while (handler2 != handler3);
+        while (current != expected);
     }
-    [System.Runtime.CompilerServices.SpecialName]
     public void RemoveChangedHandler(System.EventHandler value)
     {
         // Same compare-and-swap loop as AddChangedHandler; removing a handler that was never added
         // leaves the list as it was.
-        System.EventHandler handler2 = this.Changed;
-        System.EventHandler handler3;
+        System.EventHandler current = this.Changed;
+        System.EventHandler expected;
         do
         {
-            handler3 = handler2;
-            System.EventHandler handler4 = (System.EventHandler)((System.Delegate)System.Delegate.Remove(handler3, value));
-            handler2 = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.Changed, handler4, handler3);
+            expected = current;
+            System.EventHandler updated = (System.EventHandler)System.Delegate.Remove(expected, value);
+            current = System.Threading.Interlocked.CompareExchange(ref this.Changed, updated, expected);
         }
-        while (handler2 != handler3);
+        while (current != expected);
     }
     internal ComparisonView.ComparisonResult GetResult()
     {
