@@ -12,24 +12,9 @@ internal class ChoiceButton : Button {
 
     public Color BorderColor { get; set; } = Color.Black;
 
-    public Color ButtonBorderColor {
-        get { return this.BorderColor; }
-        set { this.BorderColor = value; }
-    }
-
     public Color GradientStartColor { get; set; } = Color.White;
 
-    public Color GradientFirstColor {
-        get { return this.GradientStartColor; }
-        set { this.GradientStartColor = value; }
-    }
-
     public Color GradientEndColor { get; set; } = Color.Gray;
-
-    public Color GradientSecondColor {
-        get { return this.GradientEndColor; }
-        set { this.GradientEndColor = value; }
-    }
 
     public Color Shadow { get; set; } = Color.DimGray;
 

@@ -122,11 +122,11 @@ public sealed class ComparisonView : System.Windows.Forms.UserControl, IComparis
         //
         this.greaterThanButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom)));
         this.greaterThanButton.BackColor = System.Drawing.Color.Transparent;
-        this.greaterThanButton.ButtonBorderColor = System.Drawing.Color.Black;
+        this.greaterThanButton.BorderColor = System.Drawing.Color.Black;
         this.greaterThanButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.greaterThanButton.ForeColor = System.Drawing.Color.White;
-        this.greaterThanButton.GradientFirstColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(50)))), ((int)(((byte)(146)))));
-        this.greaterThanButton.GradientSecondColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(174)))), ((int)(((byte)(216)))));
+        this.greaterThanButton.GradientStartColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(50)))), ((int)(((byte)(146)))));
+        this.greaterThanButton.GradientEndColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(174)))), ((int)(((byte)(216)))));
         this.greaterThanButton.Location = new System.Drawing.Point(39, 196);
         this.greaterThanButton.Name = "greaterThanButton";
         this.greaterThanButton.PressedBorderColor = System.Drawing.Color.DimGray;
@@ -187,11 +187,11 @@ public sealed class ComparisonView : System.Windows.Forms.UserControl, IComparis
         //
         this.lessThanButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom)));
         this.lessThanButton.BackColor = System.Drawing.Color.Transparent;
-        this.lessThanButton.ButtonBorderColor = System.Drawing.Color.Black;
+        this.lessThanButton.BorderColor = System.Drawing.Color.Black;
         this.lessThanButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.lessThanButton.ForeColor = System.Drawing.Color.White;
-        this.lessThanButton.GradientFirstColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(50)))), ((int)(((byte)(146)))));
-        this.lessThanButton.GradientSecondColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(174)))), ((int)(((byte)(216)))));
+        this.lessThanButton.GradientStartColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(50)))), ((int)(((byte)(146)))));
+        this.lessThanButton.GradientEndColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(174)))), ((int)(((byte)(216)))));
         this.lessThanButton.Location = new System.Drawing.Point(185, 196);
         this.lessThanButton.Name = "lessThanButton";
         this.lessThanButton.PressedBorderColor = System.Drawing.Color.DimGray;
@@ -206,11 +206,11 @@ public sealed class ComparisonView : System.Windows.Forms.UserControl, IComparis
         //
         this.dontKnowButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom)));
         this.dontKnowButton.BackColor = System.Drawing.Color.Transparent;
-        this.dontKnowButton.ButtonBorderColor = System.Drawing.Color.Black;
+        this.dontKnowButton.BorderColor = System.Drawing.Color.Black;
         this.dontKnowButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.dontKnowButton.ForeColor = System.Drawing.Color.White;
-        this.dontKnowButton.GradientFirstColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(50)))), ((int)(((byte)(146)))));
-        this.dontKnowButton.GradientSecondColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(174)))), ((int)(((byte)(216)))));
+        this.dontKnowButton.GradientStartColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(50)))), ((int)(((byte)(146)))));
+        this.dontKnowButton.GradientEndColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(174)))), ((int)(((byte)(216)))));
         this.dontKnowButton.Location = new System.Drawing.Point(331, 196);
         this.dontKnowButton.Name = "dontKnowButton";
         this.dontKnowButton.PressedBorderColor = System.Drawing.Color.DimGray;
