@@ -10,15 +10,15 @@ internal sealed partial class GridLayout {
     /// <param name="intColumn">This is the first column of the sub rows.</param>
     /// <param name="myGrid">This is the grid to process.</param>
     /// <param name="mySubRows">These are the sub row definitions.</param>
-    /// <param name="myIdentifiers">These are the column definitions.</param>
-    private static void ProcessSubColumns(ref int intRow, int intColumn, Grid myGrid, List<RowSpec> mySubRows, List<ColumnSpec> myIdentifiers) {
+    /// <param name="myColumns">These are the column definitions.</param>
+    private static void ProcessSubRows(ref int intRow, int intColumn, Grid myGrid, List<RowSpec> mySubRows, List<ColumnSpec> myColumns) {
         foreach (RowSpec mySubRow in mySubRows) {
             int intSubColumn = intColumn;
             int intRowSpan = mySubRow.CountRows();
-            foreach (string myIdentifier in mySubRow.GetCells()) {
-                Cell myCell = new Cell(myIdentifier);
+            foreach (string myText in mySubRow.GetCells()) {
+                Cell myCell = new Cell(myText);
                 myGrid[intRow, intSubColumn] = myCell;
-                myCell.View = myIdentifiers[intSubColumn].GetViews()[ColumnSpec.ModeColumns.CONTENTS];
+                myCell.View = myColumns[intSubColumn].GetViews()[ColumnSpec.ModeColumns.CONTENTS];
                 if (intRowSpan > 1) {
                     myCell.RowSpan = intRowSpan;
                 }
@@ -26,7 +26,7 @@ internal sealed partial class GridLayout {
             }
             // Each leaf row takes one grid row.
             if (mySubRow.GetSubRows().Count > 0) {
-                ProcessSubColumns(ref intRow, intSubColumn, myGrid, mySubRow.GetSubRows(), myIdentifiers);
+                ProcessSubRows(ref intRow, intSubColumn, myGrid, mySubRow.GetSubRows(), myColumns);
             } else {
                 intRow++;
             }
