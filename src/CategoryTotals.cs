@@ -10,13 +10,13 @@ internal sealed class CategoryTotals : Dictionary<string, LevelTotals> {
     /// This method adds an event for a given student.
     /// </summary>
     /// <param name="myStudent">This is the student name for which to add the event.</param>
-    /// <param name="myOperation">This is the score band.</param>
+    /// <param name="myBand">This is the score band.</param>
     /// <param name="myFacts">This is the number of facts.</param>
-    internal void AddToCategory(string myStudent, ScoreBand myOperation, int myFacts) {
+    internal void AddToCategory(string myStudent, ScoreBand myBand, int myFacts) {
         if (!this.ContainsKey(myStudent)) {
             this.Add(myStudent, new LevelTotals());
         }
-        this[myStudent].SetTotal(myOperation, myFacts);
+        this[myStudent].SetTotal(myBand, myFacts);
     }
 
     /// <summary>
@@ -28,9 +28,9 @@ internal sealed class CategoryTotals : Dictionary<string, LevelTotals> {
         if (this.ContainsKey(myStudent)) {
             LevelTotals myEvent = this[myStudent];
             int intTotalFacts = 0;
-            // Bands from ZEROS up to numeric value 9 are summed; ALL is read separately below.
-            for (ScoreBand myOperation = ScoreBand.ZEROS; (int)myOperation <= 9; myOperation++) {
-                intTotalFacts += myEvent.GetTotal(myOperation);
+            // Bands from ZEROS to NINES are summed; ALL is read separately below.
+            for (ScoreBand myBand = ScoreBand.ZEROS; myBand <= ScoreBand.NINES; myBand++) {
+                intTotalFacts += myEvent.GetTotal(myBand);
             }
             // The sum is scaled by 0.09 and rounded half to even; for example, 250 facts gives
             // 22.5, which rounds to 22.

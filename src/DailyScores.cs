@@ -56,9 +56,9 @@ internal sealed class DailyScores : Dictionary<DateTime, CategoryTotals> {
     /// </summary>
     /// <param name="myDate">This is the date to use for the series.</param>
     /// <param name="myStudent">This is the student name.</param>
-    /// <param name="myOperation">This is the score band being recorded.</param>
+    /// <param name="myBand">This is the score band being recorded.</param>
     /// <param name="myFacts">This is the number of facts.</param>
-    internal void AddScore(DateTime myDate, string myStudent, ScoreBand myOperation, int myFacts) {
+    internal void AddScore(DateTime myDate, string myStudent, ScoreBand myBand, int myFacts) {
         // Entries are keyed by the date part only, so several scores on one day land in the same
         // totals.
         if (!this.ContainsKey(myDate.Date)) {
@@ -75,7 +75,7 @@ internal sealed class DailyScores : Dictionary<DateTime, CategoryTotals> {
             this.SetLastDate(myDate.Date);
         }
         // SetTotal replaces the band value rather than adding to it.
-        this[myDate.Date].AddToCategory(myStudent, myOperation, myFacts);
+        this[myDate.Date].AddToCategory(myStudent, myBand, myFacts);
     }
 
     /// <summary>
@@ -86,10 +86,10 @@ internal sealed class DailyScores : Dictionary<DateTime, CategoryTotals> {
     internal int GetAverage(DateTime myDate) {
         // Days are keyed by their date part, as in AddScore.
         if (this.ContainsKey(myDate.Date)) {
-            CategoryTotals myClassOfCars = this[myDate.Date];
+            CategoryTotals myTotals = this[myDate.Date];
             int intTotalPoints = 0;
-            foreach (string myKey in myClassOfCars.Keys) {
-                intTotalPoints += myClassOfCars.GetWeightedTotal(myKey);
+            foreach (string myKey in myTotals.Keys) {
+                intTotalPoints += myTotals.GetWeightedTotal(myKey);
             }
             // The total is spread over the day count and rounded; for example, 700 points over 7
             // days gives 100. The day count should not be zero.

@@ -8,25 +8,25 @@ internal sealed class LevelTotals : Dictionary<ScoreBand, int>  {
     /// <summary>
     /// This method sets the number of facts for a score band.
     /// </summary>
-    /// <param name="myOperation">This is the score band.</param>
+    /// <param name="myBand">This is the score band.</param>
     /// <param name="myFacts">This is the number of facts done.</param>
-    internal void SetTotal(ScoreBand myOperation, int myFacts) {
+    internal void SetTotal(ScoreBand myBand, int myFacts) {
         // A repeated band overwrites the earlier count; it is not added to it.
-        if (this.ContainsKey(myOperation)) {
-            this[myOperation] = myFacts;
+        if (this.ContainsKey(myBand)) {
+            this[myBand] = myFacts;
             return;
         }
-        this.Add(myOperation, myFacts);
+        this.Add(myBand, myFacts);
     }
 
     /// <summary>
     /// This reports back the number of points awarded for the score band.
     /// </summary>
-    /// <param name="myOperation">This is the score band to send back.</param>
+    /// <param name="myBand">This is the score band to send back.</param>
     /// <returns>The number of points awarded.</returns>
-    internal int GetTotal(ScoreBand myOperation) {
-        if (this.ContainsKey(myOperation)) {
-            return this[myOperation];
+    internal int GetTotal(ScoreBand myBand) {
+        if (this.ContainsKey(myBand)) {
+            return this[myBand];
         }
         // A band never recorded counts as zero, so callers can loop over every band safely.
         return 0;
@@ -39,8 +39,8 @@ internal sealed class LevelTotals : Dictionary<ScoreBand, int>  {
     internal LevelTotals Clone() {
         // Values are ints, so the copy is fully independent of the source.
         LevelTotals myClass = new LevelTotals();
-        foreach (ScoreBand myOp in this.Keys) {
-            myClass.Add(myOp, this[myOp]);
+        foreach (ScoreBand myBand in this.Keys) {
+            myClass.Add(myBand, this[myBand]);
         }
         return myClass;
     }
